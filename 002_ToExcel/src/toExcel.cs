@@ -35,7 +35,8 @@ namespace ToExcel
     {
         private void ClearFile(string FilePath)
         {
-            string[] fs = Directory.GetFiles(FilePath);
+            // The full path is listed, since Mono lists no folder named with backslashes.
+            string[] fs = Directory.GetFiles(Path.GetFullPath(FilePath));
             // Only acts once the folder holds more than 20 files. It then deletes the first 20
             // names in the order Directory.GetFiles returns them, which is not guaranteed to be
             // oldest first.

@@ -242,19 +242,19 @@ namespace NorriRen.app.add
 
         private void Gridzcmx_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            // Copies the selected row into the edit boxes. The dates go in as text, so they must
-            // parse back into the pickers.
+            // Copies the selected row into the edit boxes. The dates go in as short-date text, the
+            // form the pickers parse back.
             if (Gridzcmx.CurrentRow == null) return;
             tbzcmc.Text = Gridzcmx.CurrentRow.Cells["zcmc"].Value.ToString().Trim();
             tbzcbm.Text = Gridzcmx.CurrentRow.Cells["zcbm"].Value.ToString().Trim();
             tbzcgg.Text = Gridzcmx.CurrentRow.Cells["zcgg"].Value.ToString().Trim();
-            dtzcrq.Text = Gridzcmx.CurrentRow.Cells["zcrq"].Value.ToString().Trim();
+            dtzcrq.Text = String.Format("{0:d}", Gridzcmx.CurrentRow.Cells["zcrq"].Value).Trim();
             tbdw.Text = Gridzcmx.CurrentRow.Cells["zcdw"].Value.ToString().Trim();
             tbsl.Text = Gridzcmx.CurrentRow.Cells["zcsl"].Value.ToString().Trim();
             tbzcyz.Text = Gridzcmx.CurrentRow.Cells["zcyz"].Value.ToString().Trim();
             tbzccz.Text = Gridzcmx.CurrentRow.Cells["zccz"].Value.ToString().Trim();
             tbzcyzj.Text = Gridzcmx.CurrentRow.Cells["zcyzj"].Value.ToString().Trim();
-            dtksrq.Text = Gridzcmx.CurrentRow.Cells["ksrq"].Value.ToString().Trim();
+            dtksrq.Text = String.Format("{0:d}", Gridzcmx.CurrentRow.Cells["ksrq"].Value).Trim();
             tbzjqx.Text = Gridzcmx.CurrentRow.Cells["zjqx"].Value.ToString().Trim();
         }
 

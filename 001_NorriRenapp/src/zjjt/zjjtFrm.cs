@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.Windows.Forms;
 using CommonClass;
 using NorriRen.BLL;
-using NorriRen.Model;
 using NorriRen.WinLib;
 using ToExcel;
 
