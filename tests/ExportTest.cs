@@ -17,7 +17,25 @@ namespace NorriRen.Tests
     public class ExportTest
     {
         const string Ss = "urn:schemas-microsoft-com:office:spreadsheet";
-        static readonly string Web = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../002_ToExcel/example/web"));
+        static readonly string Web = CopyWeb();
+
+        /// <summary>
+        /// The example's web folder, copied beside the tests with a web.config that names the tests' database.
+        /// </summary>
+        static string CopyWeb()
+        {
+            string from = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../002_ToExcel/example/web"));
+            string to = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "web");
+            Directory.CreateDirectory(Path.Combine(to, "dcTemp"));
+            foreach (string file in Directory.GetFiles(from, "*", SearchOption.AllDirectories))
+            {
+                string copy = to + file.Substring(from.Length);
+                Directory.CreateDirectory(Path.GetDirectoryName(copy));
+                File.Copy(file, copy, true);
+            }
+            File.WriteAllText(Path.Combine(to, "web.config"), File.ReadAllText(Path.Combine(from, "web.config")).Replace("Database=norriren;", "Database=norriren_test;"));
+            return to;
+        }
 
         static XmlElement[] Rows(string path)
         {
