@@ -49,6 +49,15 @@ namespace NorriRen.Tests
 
                 Fill(f, "", "5000");
                 Assert.Equal(new[] { "资产名称不能为空！" }, Ui.Click(f, "button1"));
+                Fill(f, "打印机", "5000");
+                Ui.Set(f, "tbzccz", "");
+                Assert.Equal(new[] { "残值不是合法数值！" }, Ui.Click(f, "button1"));
+                Ui.Set(f, "tbzccz", "0");
+                Ui.Set(f, "tbzcyzj", "abc");
+                Assert.Equal(new[] { "已折旧不是合法数值！" }, Ui.Click(f, "button1"));
+                Ui.Set(f, "tbzcyzj", "100");
+                Ui.Set(f, "tbsl", "1.5");
+                Assert.Equal(new[] { "数量不是数值！" }, Ui.Click(f, "button1"));
                 Assert.Single(Assets().Rows);
             }
         }

@@ -53,8 +53,12 @@ namespace NorriRen.Tests
         {
             using (zjjtFrm f = OpenWithAssets())
             {
+                Ui.Set(f, "tbZjyf", "202403");
+                Assert.Equal(new[] { "请先计提！" }, Ui.Click(f, "button1"));
+                Assert.Empty(Ui.Query("select * from gdzczjrz").Rows);
                 Compute(f, "202403").Rows[1]["zje"] = 90m;
                 Assert.Equal(new[] { "记帐完成！" }, Ui.Click(f, "button1"));
+                Assert.Equal(new[] { "请先计提！" }, Ui.Click(f, "button1", DialogResult.Yes));
                 DataTable log = Ui.Table(f, "Gridrz");
                 Assert.Equal("202403", log.Rows[0]["yf"]);
                 Assert.Equal("系统管理员", log.Rows[0]["czymc"]);
@@ -113,6 +117,8 @@ namespace NorriRen.Tests
         {
             using (zjjtFrm f = OpenWithAssets())
             {
+                Assert.Equal(new[] { "请先计提！" }, Ui.Click(f, "button2"));
+                Assert.Empty(Application.OpenForms.OfType<zjjtP>());
                 Compute(f, "202403");
                 Ui.Click(f, "button2");
                 zjjtP preview = Application.OpenForms.OfType<zjjtP>().Single();

@@ -60,7 +60,7 @@ namespace NorriRen.app.add
 
             try
             {
-                if (Convert.ToDecimal(tbsl.Text.Trim()) == 0)
+                if (Convert.ToInt16(tbsl.Text.Trim()) == 0)
                 {
                     MessageBox.Show("资产数量不能为0！");
                     tbsl.Focus();
@@ -96,6 +96,28 @@ namespace NorriRen.app.add
                 MessageBox.Show("开始折旧日期需要选1日！");
                 dtksrq.Focus();
                 return; 
+            }
+
+            try
+            {
+                Convert.ToDecimal(tbzccz.Text.Trim());
+            }
+            catch
+            {
+                MessageBox.Show("残值不是合法数值！");
+                tbzccz.Focus();
+                return;
+            }
+
+            try
+            {
+                Convert.ToDecimal(tbzcyzj.Text.Trim());
+            }
+            catch
+            {
+                MessageBox.Show("已折旧不是合法数值！");
+                tbzcyzj.Focus();
+                return;
             }
 
             if (Convert.ToDecimal(tbzcyz.Text) < Convert.ToDecimal(tbzcyzj.Text))

@@ -88,6 +88,11 @@ namespace NorriRen.app.gdzccx
 
         private void button1_Click(object sender, EventArgs e)
         {
+            if (ds.Tables.Count == 0)
+            {
+                MessageBox.Show("请先查询！");
+                return;
+            }
             ToExcel.DataToExcel dt = new ToExcel.DataToExcel();
             string tempath;
             // The returned name is relative to the dcTemp folder; the last argument is the header

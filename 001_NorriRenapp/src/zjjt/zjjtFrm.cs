@@ -112,6 +112,11 @@ namespace NorriRen.app.zjjt
 
         private void button2_Click(object sender, EventArgs e)
         {
+            if (ds.Tables.Count == 0)
+            {
+                MessageBox.Show("请先计提！");
+                return;
+            }
             zjjtP dczc = new zjjtP(ds, Environment.CurrentDirectory + "\\Report1.rdlc");
             dczc.Show();
         }
@@ -123,6 +128,12 @@ namespace NorriRen.app.zjjt
 
         private void button1_Click(object sender, EventArgs e)
         {
+            // Nothing is posted before a month is computed, nor again once its rows are posted and cleared.
+            if (ds.Tables.Count == 0 || ds.Tables[0].Rows.Count == 0)
+            {
+                MessageBox.Show("请先计提！");
+                return;
+            }
             gdzczjmx gzjd = new gdzczjmx();
             NorriRen.Model.gdzczjmx gzjdm = new NorriRen.Model.gdzczjmx();
             
@@ -167,6 +178,11 @@ namespace NorriRen.app.zjjt
 
         private void button3_Click(object sender, EventArgs e)
         {
+            if (ds.Tables.Count == 0)
+            {
+                MessageBox.Show("请先计提！");
+                return;
+            }
             DataToExcel dc = new DataToExcel();
             string i = dc.OutputExcelXml_2(ds.Tables[0], Environment.CurrentDirectory + "\\model\\model_zjmx_set.xml", Environment.CurrentDirectory + "\\dcTemp\\", "单位：" + OperatorItem.DepartmentName + "            折旧月份：" + tbZjyf.Text.Trim() + "          打印日期：" + System.DateTime.Now.ToShortDateString());
             Process.Start(Environment.CurrentDirectory + "\\dctemp\\" + i);
