@@ -2,7 +2,7 @@
 # Stand-in for the project's SQL Server: starts a MariaDB server of this project's own
 # (data in .mariadb/ at the repository's root, not the system service) on 127.0.0.1:3307,
 # creates the databases norriren (the program's) and norriren_test (the tests') with their user
-# and loads 001_NorriRenapp/schema.sql into each.
+# and loads NorriRen/schema.sql into each.
 # Safe to run again: a running server is kept and the schema keeps existing rows.
 set -e
 top=$(cd "$(dirname "$0")/.." && pwd)
@@ -20,6 +20,6 @@ create database if not exists $db character set utf8mb4;
 create user if not exists norriren@'127.0.0.1' identified by 'norriren';
 grant all on $db.* to norriren@'127.0.0.1';
 SQL
-  mariadb --socket="$sock" -uroot --default-character-set=utf8mb4 $db <"$top/001_NorriRenapp/schema.sql"
+  mariadb --socket="$sock" -uroot --default-character-set=utf8mb4 $db <"$top/NorriRen/schema.sql"
 done
 echo "MariaDB for NorriRen is up on 127.0.0.1:3307"

@@ -24,7 +24,7 @@ namespace NorriRen.Tests
         /// </summary>
         static string CopyWeb()
         {
-            string from = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../002_ToExcel/example/web"));
+            string from = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../ToExcel/example/web"));
             string to = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "web");
             Directory.CreateDirectory(Path.Combine(to, "dcTemp"));
             foreach (string file in Directory.GetFiles(from, "*", SearchOption.AllDirectories))
