@@ -354,7 +354,7 @@ namespace NorriRen.app.add
             this.dtzcrq.Size = new System.Drawing.Size(163, 21);
             this.dtzcrq.TabIndex = 2;
             this.dtzcrq.Value = new System.DateTime(2011, 6, 18, 0, 0, 0, 0);
-            this.dtzcrq.ValueChanged += new System.EventHandler(this.dateTimePicker1_ValueChanged);
+            this.dtzcrq.ValueChanged += new System.EventHandler(this.dtzcrq_ValueChanged);
             // 
             // dtksrq
             // 

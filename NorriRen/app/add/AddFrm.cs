@@ -183,7 +183,7 @@ namespace NorriRen.app.add
 
         }
 
-        private void dateTimePicker1_ValueChanged(object sender, EventArgs e)
+        private void dtzcrq_ValueChanged(object sender, EventArgs e)
         {
         }
         /// <summary>

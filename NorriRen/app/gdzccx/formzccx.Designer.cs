@@ -98,7 +98,7 @@ namespace NorriRen.app.gdzccx
             this.Gridcxmx.RowTemplate.Height = 23;
             this.Gridcxmx.Size = new System.Drawing.Size(1031, 372);
             this.Gridcxmx.TabIndex = 0;
-            this.Gridcxmx.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.tbND_CellContentClick);
+            this.Gridcxmx.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.Gridcxmx_CellContentClick);
             // 
             // zcmc
             // 
@@ -330,7 +330,7 @@ namespace NorriRen.app.gdzccx
             this.budaochu.TabIndex = 32;
             this.budaochu.Text = "导出";
             this.budaochu.UseVisualStyleBackColor = true;
-            this.budaochu.Click += new System.EventHandler(this.button1_Click);
+            this.budaochu.Click += new System.EventHandler(this.budaochu_Click);
             // 
             // lbzcxx
             // 
@@ -358,8 +358,8 @@ namespace NorriRen.app.gdzccx
             this.Controls.Add(this.Gridcxmx);
             this.Name = "formzccx";
             this.Text = "数据查询";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.gdzccxFrm_FormClosing);
-            this.Load += new System.EventHandler(this.gdzccxFrm_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.formzccx_FormClosing);
+            this.Load += new System.EventHandler(this.formzccx_Load);
             ((System.ComponentModel.ISupportInitialize)(this.Gridcxmx)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -15,7 +15,7 @@ namespace NorriRen.app.gdzccx
             InitializeComponent();
         }
 
-        private void gdzccxFrm_Load(object sender, EventArgs e)
+        private void formzccx_Load(object sender, EventArgs e)
         {
             tbdwmc.Text = OperatorItem.DepartmentName;
 
@@ -70,7 +70,7 @@ namespace NorriRen.app.gdzccx
             }
         }
 
-        private void gdzccxFrm_FormClosing(object sender, FormClosingEventArgs e)
+        private void formzccx_FormClosing(object sender, FormClosingEventArgs e)
         {
             ds.Dispose();
         }
@@ -81,12 +81,12 @@ namespace NorriRen.app.gdzccx
             pf.Show();
         }
 
-        private void tbND_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        private void Gridcxmx_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
 
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void budaochu_Click(object sender, EventArgs e)
         {
             if (ds.Tables.Count == 0)
             {

@@ -225,7 +225,7 @@ namespace NorriRen.app.zjjt
             this.budaochu.TabIndex = 33;
             this.budaochu.Text = "导出";
             this.budaochu.UseVisualStyleBackColor = true;
-            this.budaochu.Click += new System.EventHandler(this.button3_Click);
+            this.budaochu.Click += new System.EventHandler(this.budaochu_Click);
             // 
             // lbzcxx
             // 

@@ -176,7 +176,7 @@ namespace NorriRen.app.zjjt
 
         }
 
-        private void button3_Click(object sender, EventArgs e)
+        private void budaochu_Click(object sender, EventArgs e)
         {
             if (ds.Tables.Count == 0)
             {
