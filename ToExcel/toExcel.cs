@@ -100,29 +100,29 @@ namespace ToExcel
             for (int i = 1; i <= cr; i++)  //设计Excel的单元格宽度和字体
             {
                 // 绘制excel的宽度首先要判断长度
-                double lENGTH;  // 单元格的长度
+                double length;  // 单元格的长度
                 // The width starts from the header text, so a column is never narrower than its
                 // caption.
-                lENGTH = zfc.GetStrLen(nodelist.Item(i - 1).InnerText);
+                length = zfc.GetStrLen(nodelist.Item(i - 1).InnerText);
                 //计算列名最大长度
                 foreach (DataRow dr in dt.Rows)
                 {
-                    if (lENGTH < zfc.GetStrLen(dr[nodelist.Item(i - 1).Name].ToString().Trim()))
+                    if (length < zfc.GetStrLen(dr[nodelist.Item(i - 1).Name].ToString().Trim()))
                     {
-                        lENGTH = zfc.GetStrLen(dr[nodelist.Item(i - 1).Name].ToString().Trim());
+                        length = zfc.GetStrLen(dr[nodelist.Item(i - 1).Name].ToString().Trim());
                     }
                 }
                 // An empty header with all-empty values would give zero width, so half a unit is
                 // used instead. That yields a width of 2.75.
-                if (lENGTH == 0)
+                if (length == 0)
                 {
-                    lENGTH = 0.5;
+                    length = 0.5;
                 }
                 Column = doc1.CreateElement("Column");
                 Column.SetAttribute("AutoFitWidth", "urn:schemas-microsoft-com:office:spreadsheet", "0");
                 // Each width unit becomes 5.5 points. For example, a measured length of 10 gives a
                 // width of 55.
-                Column.SetAttribute("Width", "urn:schemas-microsoft-com:office:spreadsheet", Convert.ToString(lENGTH * 5.5).Trim());
+                Column.SetAttribute("Width", "urn:schemas-microsoft-com:office:spreadsheet", Convert.ToString(length * 5.5).Trim());
                 // Columns are added by rebuilding InnerXml, so they land after whatever the
                 // template's Table already holds and before the rows appended below.
                 Table.InnerXml = Table.InnerXml + Column.OuterXml;
@@ -235,17 +235,17 @@ namespace ToExcel
                 {
                     if (item.Name == "modelfile")
                     {
-                        modelfile = ((XmlElement)item).GetAttribute("name").ToString();
+                        modelfile = ((XmlElement)item).GetAttribute("name");
                     }
                     if (item.Name == "head")
                     {
                         // This value is the number of header rows already in the template. It is
                         // added to the data row count for ExpandedRowCount.
-                        lb = Convert.ToInt16(((XmlElement)item).GetAttribute("count").ToString());
+                        lb = Convert.ToInt16(((XmlElement)item).GetAttribute("count"));
                     }
                     if (item.Name == "rowheight")
                     {
-                        hh = ((XmlElement)item).GetAttribute("height").ToString();
+                        hh = ((XmlElement)item).GetAttribute("height");
                     }
                 }
             }

@@ -155,7 +155,7 @@ namespace NorriRen.app.add
 
             tmod.zcgg = tbzcgg.Text.Trim();
             tmod.zcdw = tbdw.Text.Trim();
-            tmod.zcsl = (int)Convert.ToInt16(tbsl.Text.Trim());
+            tmod.zcsl = Convert.ToInt16(tbsl.Text.Trim());
             tmod.zcrq = dtzcrq.Value;
             tmod.zcyz = Convert.ToDecimal(tbzcyz.Text.Trim());
             tmod.zccz = Convert.ToDecimal(tbzccz.Text.Trim());
@@ -163,7 +163,7 @@ namespace NorriRen.app.add
 
             tmod.ksrq = dtksrq.Value;
                 
-            tmod.zjqx = (int)Convert.ToInt16(tbzjqx.Text.Trim());
+            tmod.zjqx = Convert.ToInt16(tbzjqx.Text.Trim());
             // A null tcrq keeps the asset in the list, because binddata shows only rows with tcrq
             // null.
             tmod.tcrq = null;
